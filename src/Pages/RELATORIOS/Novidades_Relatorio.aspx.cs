@@ -1,0 +1,54 @@
+using System;
+using Telerik.ReportViewer;
+using System.Collections.Generic;
+using Telerik.Reporting;
+using System.Web;
+
+namespace zentatro.Reports
+{
+    /// <summary>
+    /// TelerikReporting's interaction logic.
+    /// </summary>
+    public class Novidades_Relatorio : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
+    {
+        protected Telerik.ReportViewer.WebForms.ReportViewer TelerikReportViewer1;
+        protected System.Web.UI.HtmlControls.HtmlGenericControl __MainDiv;
+        protected System.Web.UI.WebControls.Label ReportError;
+        protected System.Web.UI.HtmlControls.HtmlForm form1;
+
+        public double ParamNOVIDADES = 0;
+
+        protected System.Web.Profile.DefaultProfile Profile => (System.Web.Profile.DefaultProfile)this.Context.Profile;
+        protected ASP.global_asax ApplicationInstance => (ASP.global_asax)this.Context.ApplicationInstance;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            Utility.CheckAuthentication(this, true);
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            try
+            {
+                ParamNOVIDADES = Convert.ToDouble(HttpContext.Current.Request.QueryString["ParamNOVIDADES"]);
+            }
+            catch
+            {
+            }
+
+            Dictionary<string, Dictionary<string, string>> telerikreport_connectionstringmapping = new Dictionary<string, Dictionary<string, string>>();
+
+            telerikreport_connectionstringmapping.Add("Novidades_Relatorio.trdx", new Dictionary<string, string>());
+            telerikreport_connectionstringmapping["Novidades_Relatorio.trdx"].Add("GV_DS_Novidades_Relatorio", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
+
+			TelerikReportConnectionStringManager telerikreport_connectionstringmanager = new TelerikReportConnectionStringManager(telerikreport_connectionstringmapping);
+			ReportSource report = (ReportSource)telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/Novidades_Relatorio.trdx") });
+
+			report.Parameters.Add(new Parameter("GV_PARAM_ParamNOVIDADES", ParamNOVIDADES));
+
+			TelerikReportViewer1.ReportSource = report;
+
+			TelerikReportViewer1.RefreshReport();
+        }
+    }
+}

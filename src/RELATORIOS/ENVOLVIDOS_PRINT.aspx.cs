@@ -1,0 +1,32 @@
+using System;
+using System.Configuration;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace zentatro.Reports {
+    public partial class ENVOLVIDOS_PRINT : System.Web.UI.Page {
+
+
+
+        protected override void OnLoad(System.EventArgs e) {
+            Utility.CheckAuthentication(this, true);
+        }
+
+        protected override void OnInit(EventArgs e) {
+            var connectionStrings =
+            new Dictionary<string, Dictionary<string, string>>();
+            connectionStrings.Add("ENVOLVIDOS_PRINT.trdx", new Dictionary<string, string>());
+            connectionStrings["ENVOLVIDOS_PRINT.trdx"].Add("GV_DS_ENVOLVIDOS_PRINT", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
+            var telerikReportConnectionStringManager = new TelerikReportConnectionStringManager(connectionStrings);
+            var reportSource = telerikReportConnectionStringManager.UpdateReportSource(new Telerik.Reporting.UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/ENVOLVIDOS_PRINT.trdx") });
+TelerikReportViewer1.ReportSource = reportSource;
+TelerikReportViewer1.RefreshReport();
+
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Configuration;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using System.Collections.Generic;
+using Telerik.Reporting;
+
+namespace zentatro.Reports
+{
+public partial class Visitas_Vitima_Detalhe : 
+    System.Web.UI.Page, 
+    System.Web.SessionState.IRequiresSessionState
+{
+    public double ParamVISITADETALHE = 0;
+
+    protected override void OnLoad(EventArgs e)
+    { 
+        Utility.CheckAuthentication(this,true);
+    } 
+
+    
+    protected override void OnInit(EventArgs e)
+    {
+        try
+        {
+            ParamVISITADETALHE = Convert.ToDouble(HttpContext.Current.Request.QueryString["ParamVISITADETALHE"]); 
+        }
+        catch
+        {
+        
+        }	
+        
+		Utility.CheckAuthentication(this,true);
+
+		Dictionary<string, Dictionary<string, string>> _connectionData = new Dictionary<string, Dictionary<string, string>>();
+  		_connectionData.Add("Visitas_Vitima_Detalhe.trdx", new Dictionary<string, string>());
+		_connectionData["Visitas_Vitima_Detalhe.trdx"].Add("GV_DS_visit_detalhe", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
+        
+        TelerikReportConnectionStringManager myConnManager = new TelerikReportConnectionStringManager(_connectionData);
+        ReportSource report = myConnManager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/Visitas_Vitima_Detalhe.trdx") });
+        report.Parameters.Add(new Telerik.Reporting.Parameter("GV_PARAM_ParamVISITADETALHE", ParamVISITADETALHE));
+        
+        TelerikReportViewer1.ReportSource = report;
+        TelerikReportViewer1.RefreshReport();
+    }      
+}
+}
