@@ -1,0 +1,27 @@
+-- Schema of the gcm database that the reports read (src/Pages/RELATORIOS/*.trdx).
+CREATE TABLE IF NOT EXISTS colaborador (id INT PRIMARY KEY, nome VARCHAR(100), matricula VARCHAR(20));
+CREATE TABLE IF NOT EXISTS ferias (id INT PRIMARY KEY, colaborador_id INT, inicio DATE, fim DATE);
+CREATE TABLE IF NOT EXISTS licenca_premio (id INT PRIMARY KEY, colaborador_id INT, inicio DATE, fim DATE);
+CREATE TABLE IF NOT EXISTS elogio (id INT PRIMARY KEY, colaborador_id INT, data DATE, descricao VARCHAR(255));
+CREATE TABLE IF NOT EXISTS configuracoes (id INT PRIMARY KEY, nome_orgao VARCHAR(100), endereco VARCHAR(150), telefone VARCHAR(20));
+CREATE TABLE IF NOT EXISTS boletim (id INT PRIMARY KEY, numero VARCHAR(20), data DATE, natureza VARCHAR(100), local VARCHAR(150));
+CREATE TABLE IF NOT EXISTS bo_gcm (id INT PRIMARY KEY, boletim_id INT, colaborador_id INT);
+CREATE TABLE IF NOT EXISTS bo_apoio (id INT PRIMARY KEY, boletim_id INT, descricao VARCHAR(255));
+CREATE TABLE IF NOT EXISTS bo_apreensao (id INT PRIMARY KEY, boletim_id INT, objeto VARCHAR(100), quantidade INT);
+CREATE TABLE IF NOT EXISTS bo_envolvido (id INT PRIMARY KEY, boletim_id INT, nome VARCHAR(100), tipo VARCHAR(30));
+CREATE TABLE IF NOT EXISTS vitima (id INT PRIMARY KEY, nome VARCHAR(100));
+CREATE TABLE IF NOT EXISTS visita (id INT PRIMARY KEY, vitima_id INT, data DATE, relato VARCHAR(255));
+CREATE TABLE IF NOT EXISTS medida_protetiva (id INT PRIMARY KEY, vitima_id INT, processo VARCHAR(30), validade DATE);
+CREATE TABLE IF NOT EXISTS arma (id INT PRIMARY KEY, tipo VARCHAR(50), numero_serie VARCHAR(30), calibre VARCHAR(20));
+CREATE TABLE IF NOT EXISTS passagem_armaria (id INT PRIMARY KEY, data DATE, responsavel VARCHAR(100));
+CREATE TABLE IF NOT EXISTS passagem_armaria_item (id INT PRIMARY KEY, passagem_id INT, item VARCHAR(100), quantidade INT);
+CREATE TABLE IF NOT EXISTS material_belico (id INT PRIMARY KEY, descricao VARCHAR(100), quantidade INT);
+CREATE TABLE IF NOT EXISTS estoque (id INT PRIMARY KEY, item VARCHAR(100), quantidade INT);
+CREATE TABLE IF NOT EXISTS especializado (id INT PRIMARY KEY, data DATE, descricao VARCHAR(255));
+CREATE TABLE IF NOT EXISTS novidade (id INT PRIMARY KEY, data DATE, descricao VARCHAR(255));
+CREATE TABLE IF NOT EXISTS posto_fixo (id INT PRIMARY KEY, posto VARCHAR(100), data DATE, descricao VARCHAR(255));
+CREATE TABLE IF NOT EXISTS ostensivo (id INT PRIMARY KEY, data DATE, area VARCHAR(100), descricao VARCHAR(255));
+CREATE TABLE IF NOT EXISTS mapa_forca (id INT PRIMARY KEY, data DATE, turno VARCHAR(20), efetivo INT);
+CREATE TABLE IF NOT EXISTS ordem_servico (id INT PRIMARY KEY, data DATE, descricao VARCHAR(255));
+CREATE TABLE IF NOT EXISTS talao (id INT PRIMARY KEY, numero VARCHAR(20), data DATE, responsavel VARCHAR(100));
+CREATE TABLE IF NOT EXISTS autuacao (id INT PRIMARY KEY, data DATE, placa VARCHAR(10), infracao VARCHAR(150));
