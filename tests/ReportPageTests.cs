@@ -20,7 +20,19 @@ namespace Reports.Tests
 
         public ReportPageTests(SignedIn signedIn) => client = signedIn.Client;
 
-        // URL, rows seeded, texts shown, texts not shown.
+        private const string Occurrences =
+            "REPLACE INTO boletim VALUES (9301, 'BO-9301', '2030-01-01', 'Furto', 'Praca 9301'), (9302, 'BO-9302', '2030-01-01', 'Roubo', 'Rua 9302');" +
+            "REPLACE INTO colaborador VALUES (9301, 'GCM 9301', 'M9301'), (9302, 'GCM 9302', 'M9302');" +
+            "REPLACE INTO bo_gcm VALUES (9301, 9301, 9301), (9302, 9302, 9302);" +
+            "REPLACE INTO bo_apoio VALUES (9301, 9301, 'Apoio 9301'), (9302, 9302, 'Apoio 9302');" +
+            "REPLACE INTO bo_apreensao VALUES (9301, 9301, 'Objeto 9301', 1), (9302, 9302, 'Objeto 9302', 2);" +
+            "REPLACE INTO bo_envolvido VALUES (9301, 9301, 'Envolvido 9301', 'Autor'), (9302, 9302, 'Envolvido 9302', 'Vitima');";
+
+        private const string Victims =
+            "REPLACE INTO vitima VALUES (9331, 'Vitima 9331'), (9332, 'Vitima 9332');" +
+            "REPLACE INTO visita VALUES (9331, 9331, '2031-08-01', 'Relato 9331'), (9332, 9332, '2031-08-03', 'Relato 9332'), (9333, 9331, '2031-08-04', 'Relato 9333');";
+
+        // URL, rows seeded, texts shown, texts not shown. Date ranges are checked on both of their end days.
         public static TheoryData<string, string, string[], string[]> Pages => new()
         {
             {
@@ -33,6 +45,43 @@ namespace Reports.Tests
                 "/RELATORIOS/armas.aspx",
                 "REPLACE INTO arma VALUES (9101, 'Pistola', 'SN-9101', '.40'), (9102, 'Espingarda', 'SN-9102', '12');",
                 new[] { "SN-9101", "SN-9102", "Espingarda" }, new string[0]
+            },
+            {
+                "/RELATORIOS/boletim_ocorrencia_print.aspx?ParamBO=9301", Occurrences,
+                new[] { "BO-9301", "GCM 9301", "Apoio 9301", "Objeto 9301", "Envolvido 9301" },
+                new[] { "BO-9302", "GCM 9302", "Apoio 9302", "Objeto 9302", "Envolvido 9302" }
+            },
+            { "/RELATORIOS/gcm_bo_print.aspx", Occurrences, new[] { "GCM 9301", "GCM 9302" }, new string[0] },
+            { "/Pages/RELATORIOS/APOIO_PRINT.aspx", Occurrences, new[] { "Apoio 9301", "Apoio 9302" }, new string[0] },
+            { "/Pages/RELATORIOS/APREENSAO_PRINT.aspx", Occurrences, new[] { "Objeto 9301", "Objeto 9302" }, new string[0] },
+            { "/RELATORIOS/ENVOLVIDOS_PRINT.aspx", Occurrences, new[] { "Envolvido 9301", "Envolvido 9302" }, new string[0] },
+            {
+                "/RELATORIOS/boletim_relatorio.aspx?DATAINI=01/06/2031&DATAFIM=03/06/2031",
+                "REPLACE INTO boletim VALUES (9311, 'BO-9311', '2031-06-01', 'Furto', 'Rua'), (9312, 'BO-9312', '2031-06-03', 'Furto', 'Rua')," +
+                " (9313, 'BO-9313', '2031-06-04', 'Furto', 'Rua'), (9314, 'BO-9314', '2031-05-31', 'Furto', 'Rua');",
+                new[] { "BO-9311", "BO-9312" }, new[] { "BO-9313", "BO-9314" }
+            },
+            {
+                "/Reports/registro_ocorrencias.aspx?DATAINI=01/07/2031&DATAFIM=03/07/2031",
+                "REPLACE INTO boletim VALUES (9321, 'BO-9321', '2031-07-01', 'Natureza 9321', 'Rua'), (9322, 'BO-9322', '2031-07-03', 'Natureza 9321', 'Rua')," +
+                " (9323, 'BO-9323', '2031-07-04', 'Natureza 9323', 'Rua');",
+                new[] { "<td>Natureza 9321</td><td>2</td>" }, new[] { "Natureza 9323" }
+            },
+            {
+                "/Pages/RELATORIOS/Visitas_por_vitima.aspx?ParamVISITASPORVITIMA=9331", Victims,
+                new[] { "Vitima 9331", "Relato 9331", "Relato 9333" }, new[] { "Vitima 9332", "Relato 9332" }
+            },
+            { "/Reports/Visitas_Vitima_Detalhe.aspx?ParamVISITADETALHE=9332", Victims, new[] { "Relato 9332" }, new[] { "Relato 9331" } },
+            { "/RELATORIOS/Rel_Vitimas.aspx?ParamVit=9332", Victims, new[] { "Vitima 9332", "Relato 9332" }, new[] { "Vitima 9331", "Relato 9331" } },
+            { "/Reports/vitima_visitas_relatorio.aspx?ParamVIS=9331", Victims, new[] { "Relato 9331" }, new[] { "Relato 9332" } },
+            {
+                "/RELATORIOS/Relatorio_Visitas_Por_Data.aspx?DATAINI=01/08/2031&DATAFIM=03/08/2031", Victims,
+                new[] { "Vitima 9331", "Relato 9331", "Relato 9332" }, new[] { "Relato 9333" }
+            },
+            {
+                "/Reports/Medida_protetiva_Rel.aspx?ParamID=9341",
+                Victims + "REPLACE INTO medida_protetiva VALUES (9341, 9331, 'PROC-9341', '2031-12-31'), (9342, 9332, 'PROC-9342', '2031-12-31');",
+                new[] { "PROC-9341", "Vitima 9331" }, new[] { "PROC-9342" }
             },
         };
 
