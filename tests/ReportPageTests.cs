@@ -32,6 +32,16 @@ namespace Reports.Tests
             "REPLACE INTO vitima VALUES (9331, 'Vitima 9331'), (9332, 'Vitima 9332');" +
             "REPLACE INTO visita VALUES (9331, 9331, '2031-08-01', 'Relato 9331'), (9332, 9332, '2031-08-03', 'Relato 9332'), (9333, 9331, '2031-08-04', 'Relato 9333');";
 
+        private const string Handovers =
+            "REPLACE INTO passagem_armaria VALUES (9401, '2031-09-01', 'Resp 9401'), (9402, '2031-09-03', 'Resp 9402'), (9403, '2031-09-04', 'Resp 9403');" +
+            "REPLACE INTO passagem_armaria_item VALUES (9401, 9401, 'Item 9401', 1), (9402, 9402, 'Item 9402', 2);";
+
+        private const string Staff =
+            "REPLACE INTO colaborador VALUES (9431, 'Colab 9431', 'M9431'), (9432, 'Colab 9432', 'M9432');" +
+            "REPLACE INTO ferias VALUES (9431, 9431, '2031-01-10', '2031-02-08'), (9432, 9431, '2031-06-10', '2031-07-09'), (9433, 9432, '2031-03-01', '2031-03-30');" +
+            "REPLACE INTO licenca_premio VALUES (9431, 9431, '2032-02-01', '2032-04-30'), (9432, 9431, '2032-08-01', '2032-10-29'), (9433, 9432, '2032-05-01', '2032-07-29');" +
+            "REPLACE INTO elogio VALUES (9431, 9431, '2031-05-05', 'Elogio 9431'), (9432, 9432, '2031-05-06', 'Elogio 9432');";
+
         // URL, rows seeded, texts shown, texts not shown. Date ranges are checked on both of their end days.
         public static TheoryData<string, string, string[], string[]> Pages => new()
         {
@@ -83,6 +93,30 @@ namespace Reports.Tests
                 Victims + "REPLACE INTO medida_protetiva VALUES (9341, 9331, 'PROC-9341', '2031-12-31'), (9342, 9332, 'PROC-9342', '2031-12-31');",
                 new[] { "PROC-9341", "Vitima 9331" }, new[] { "PROC-9342" }
             },
+            { "/Pages/RELATORIOS/armaria_detalhe.aspx", Handovers, new[] { "Item 9401", "Item 9402" }, new string[0] },
+            { "/Reports/passagem_turno_armaria.aspx?ParamPassa=9401", Handovers, new[] { "Resp 9401", "Item 9401" }, new[] { "Resp 9402", "Item 9402" } },
+            {
+                "/Reports/RELATORIOS/armaria_filtros.aspx?pDataINI=01/09/2031&pDataFIM=03/09/2031", Handovers,
+                new[] { "Resp 9401", "Resp 9402" }, new[] { "Resp 9403" }
+            },
+            {
+                "/Reports/material_belico.aspx", "REPLACE INTO material_belico VALUES (9411, 'Material 9411', 5), (9412, 'Material 9412', 7);",
+                new[] { "Material 9411", "Material 9412" }, new string[0]
+            },
+            {
+                "/Pages/RELATORIOS/rel_estoque.aspx", "REPLACE INTO estoque VALUES (9421, 'Estoque 9421', 3), (9422, 'Estoque 9422', 4);",
+                new[] { "Estoque 9421", "Estoque 9422" }, new string[0]
+            },
+            {
+                "/Reports/aviso_ferias_colaborador.aspx?ParamAviso=9431", Staff,
+                new[] { "Colab 9431", "10/01/2031", "10/06/2031" }, new[] { "Colab 9432", "01/03/2031" }
+            },
+            { "/RELATORIOS/Licenca_Premio.aspx?ParamLicenca=9431", Staff, new[] { "Colab 9431", "01/02/2032" }, new[] { "01/08/2032", "Colab 9432" } },
+            {
+                "/Reports/licenca_premio_colaborador.aspx?ParamLicenca=9431", Staff,
+                new[] { "Colab 9431", "01/02/2032", "01/08/2032" }, new[] { "Colab 9432", "01/05/2032" }
+            },
+            { "/Reports/elogios.aspx?ParamEL=9432", Staff, new[] { "Elogio 9432" }, new[] { "Elogio 9431" } },
         };
 
         [Theory]
