@@ -42,6 +42,9 @@ namespace Reports.Tests
             "REPLACE INTO licenca_premio VALUES (9431, 9431, '2032-02-01', '2032-04-30'), (9432, 9431, '2032-08-01', '2032-10-29'), (9433, 9432, '2032-05-01', '2032-07-29');" +
             "REPLACE INTO elogio VALUES (9431, 9431, '2031-05-05', 'Elogio 9431'), (9432, 9432, '2031-05-06', 'Elogio 9432');";
 
+        private const string Settings =
+            "REPLACE INTO configuracoes VALUES (9501, 'Guarda Civil Municipal 9501', 'Rua Central 9501', '5501-9501');";
+
         // URL, rows seeded, texts shown, texts not shown. Date ranges are checked on both of their end days.
         public static TheoryData<string, string, string[], string[]> Pages => new()
         {
@@ -117,6 +120,55 @@ namespace Reports.Tests
                 new[] { "Colab 9431", "01/02/2032", "01/08/2032" }, new[] { "Colab 9432", "01/05/2032" }
             },
             { "/Reports/elogios.aspx?ParamEL=9432", Staff, new[] { "Elogio 9432" }, new[] { "Elogio 9431" } },
+            {
+                "/Pages/RELATORIOS/Especializado.aspx?ParamESPECIALIZADO=9511",
+                "REPLACE INTO especializado VALUES (9511, '2031-10-01', 'Operacao 9511'), (9512, '2031-10-02', 'Operacao 9512');",
+                new[] { "Operacao 9511" }, new[] { "Operacao 9512" }
+            },
+            {
+                "/Pages/RELATORIOS/Novidades_Relatorio.aspx?ParamNOVIDADES=9522",
+                "REPLACE INTO novidade VALUES (9521, '2031-10-01', 'Novidade 9521'), (9522, '2031-10-02', 'Novidade 9522');",
+                new[] { "Novidade 9522" }, new[] { "Novidade 9521" }
+            },
+            {
+                "/Pages/RELATORIOS/Postos_Fixos_Rel.aspx?ParamPOSTOSFIXOS=9531",
+                "REPLACE INTO posto_fixo VALUES (9531, 'Posto 9531', '2031-10-01', 'Sem alteracoes'), (9532, 'Posto 9532', '2031-10-01', 'Sem alteracoes');",
+                new[] { "Posto 9531" }, new[] { "Posto 9532" }
+            },
+            {
+                "/Reports/Ostensivo.aspx?ParamIDostensivo=9541",
+                "REPLACE INTO ostensivo VALUES (9541, '2031-10-01', 'Area 9541', 'Ronda'), (9542, '2031-10-01', 'Area 9542', 'Ronda');",
+                new[] { "Area 9541" }, new[] { "Area 9542" }
+            },
+            {
+                "/RELATORIOS/mapa_forca_passagem.aspx?pID=9552",
+                "REPLACE INTO mapa_forca VALUES (9551, '2031-10-01', 'Turno 9551', 12), (9552, '2031-10-01', 'Turno 9552', 14);",
+                new[] { "Turno 9552" }, new[] { "Turno 9551" }
+            },
+            {
+                "/RELATORIOS/ordem_servico_relatorio.aspx?ParamORDEM=02/11/2031",
+                "REPLACE INTO ordem_servico VALUES (9561, '2031-11-02', 'Ordem 9561'), (9562, '2031-11-03', 'Ordem 9562'), (9563, '2031-02-11', 'Ordem 9563');",
+                new[] { "Ordem 9561" }, new[] { "Ordem 9562", "Ordem 9563" }
+            },
+            {
+                "/Pages/RELATORIOS/taloes.aspx?DATAINI=01/12/2031&DATAFIM=03/12/2031",
+                "REPLACE INTO talao VALUES (9571, 'TAL-9571', '2031-12-01', 'Resp'), (9572, 'TAL-9572', '2031-12-03', 'Resp'), (9573, 'TAL-9573', '2031-12-04', 'Resp');",
+                new[] { "TAL-9571", "TAL-9572" }, new[] { "TAL-9573" }
+            },
+            {
+                "/Reports/taloes_relatorio.aspx?ParamTALOES=05/12/2031",
+                "REPLACE INTO talao VALUES (9574, 'TAL-9574', '2031-12-05', 'Resp'), (9575, 'TAL-9575', '2031-12-06', 'Resp'), (9576, 'TAL-9576', '2031-05-12', 'Resp');",
+                new[] { "TAL-9574" }, new[] { "TAL-9575", "TAL-9576" }
+            },
+            {
+                "/Pages/RELATORIOS/autuacoes_relatorios.aspx?DATAINI=01/12/2031&DATAFIM=03/12/2031",
+                "REPLACE INTO autuacao VALUES (9581, '2031-12-01', 'PLC9581', 'Estacionar'), (9582, '2031-12-03', 'PLC9582', 'Estacionar'), (9583, '2031-11-30', 'PLC9583', 'Estacionar');",
+                new[] { "PLC9581", "PLC9582" }, new[] { "PLC9583" }
+            },
+            { "/RELATORIOS/Cabecalho_Relatorios.aspx", Settings, new[] { "Guarda Civil Municipal 9501" }, new string[0] },
+            { "/RELATORIOS/cabecalho_grande.aspx", Settings, new[] { "Guarda Civil Municipal 9501", "Rua Central 9501", "5501-9501" }, new string[0] },
+            { "/Reports/rodape.aspx", Settings, new[] { "Rua Central 9501", "5501-9501" }, new string[0] },
+            { "/Pages/RELATORIOS/rodape_grande.aspx", Settings, new[] { "Guarda Civil Municipal 9501", "Rua Central 9501", "5501-9501" }, new string[0] },
         };
 
         [Theory]

@@ -1,0 +1,13 @@
+<%@ Page Language="C#" Src="taloes.aspx.cs" Inherits="zentatro.Reports.taloes" %>
+<!DOCTYPE html>
+<html>
+<head><title>taloes</title></head>
+<body>
+    <form id="form1" runat="server">
+        <div id="__MainDiv" runat="server">
+            <asp:Label ID="ReportError" runat="server" />
+            <telerik:ReportViewer ID="TelerikReportViewer1" runat="server" />
+        </div>
+    </form>
+</body>
+</html>
