@@ -42,5 +42,14 @@ namespace Reports.Tests
             Assert.Equal(Report, login.Headers.Location.OriginalString);
             Assert.Equal(HttpStatusCode.OK, (await client.GetAsync(Report)).StatusCode);
         }
+
+        [Fact]
+        public async Task Signing_in_does_not_return_to_another_site()
+        {
+            var login = await Site.SignIn(Site.Client(followRedirects: false), Site.User, Site.Password, "http://example.com/");
+
+            Assert.Equal(HttpStatusCode.Found, login.StatusCode);
+            Assert.Equal("/default.aspx", login.Headers.Location.OriginalString);
+        }
     }
 }
