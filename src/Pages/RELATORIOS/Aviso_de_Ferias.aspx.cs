@@ -42,7 +42,7 @@ namespace zentatro.Reports
             telerikreport_connectionstringmapping["Aviso_de_Ferias.trdx"].Add("GV_DS_Aviso_Ferias", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
 
 			TelerikReportConnectionStringManager telerikreport_connectionstringmanager = new TelerikReportConnectionStringManager(telerikreport_connectionstringmapping);
-			ReportSource report = (ReportSource)telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/Aviso_de_Ferias.trdx") });
+			ReportSource report = telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/Aviso_de_Ferias.trdx") });
 
 			report.Parameters.Add(new Parameter("GV_PARAM_ParamFerias", ParamFerias));
 

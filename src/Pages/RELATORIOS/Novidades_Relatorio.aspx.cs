@@ -42,7 +42,7 @@ namespace zentatro.Reports
             telerikreport_connectionstringmapping["Novidades_Relatorio.trdx"].Add("GV_DS_Novidades_Relatorio", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
 
 			TelerikReportConnectionStringManager telerikreport_connectionstringmanager = new TelerikReportConnectionStringManager(telerikreport_connectionstringmapping);
-			ReportSource report = (ReportSource)telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/Novidades_Relatorio.trdx") });
+			ReportSource report = telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/Novidades_Relatorio.trdx") });
 
 			report.Parameters.Add(new Parameter("GV_PARAM_ParamNOVIDADES", ParamNOVIDADES));
 

@@ -45,7 +45,7 @@ namespace zentatro.Reports
             telerikreport_connectionstringmapping["Visitas_Vitima_Detalhe.trdx"].Add("GV_DS_visit_detalhe", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
 
 			TelerikReportConnectionStringManager telerikreport_connectionstringmanager = new TelerikReportConnectionStringManager(telerikreport_connectionstringmapping);
-			ReportSource report = (ReportSource)telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/Visitas_por_vitima.trdx") });
+			ReportSource report = telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/Visitas_por_vitima.trdx") });
 
 			report.Parameters.Add(new Parameter("GV_PARAM_ParamVISITASPORVITIMA", ParamVISITASPORVITIMA));
 

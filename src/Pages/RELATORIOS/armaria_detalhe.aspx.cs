@@ -32,7 +32,7 @@ namespace zentatro.Reports
             telerikreport_connectionstringmapping["armaria_detalhe.trdx"].Add("GV_DS_", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
 
 			TelerikReportConnectionStringManager telerikreport_connectionstringmanager = new TelerikReportConnectionStringManager(telerikreport_connectionstringmapping);
-			ReportSource report = (ReportSource)telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/armaria_detalhe.trdx") });
+			ReportSource report = telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/armaria_detalhe.trdx") });
 
 			TelerikReportViewer1.ReportSource = report;
 

@@ -48,7 +48,7 @@ namespace zentatro.Reports
             telerikreport_connectionstringmapping["autuacoes_relatorios.trdx"].Add("GV_DS_autuacoes_relatorio", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
 
 			TelerikReportConnectionStringManager telerikreport_connectionstringmanager = new TelerikReportConnectionStringManager(telerikreport_connectionstringmapping);
-			ReportSource report = (ReportSource)telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/autuacoes_relatorios.trdx") });
+			ReportSource report = telerikreport_connectionstringmanager.UpdateReportSource(new UriReportSource() { Uri = Server.MapPath("~/Pages/RELATORIOS/autuacoes_relatorios.trdx") });
 
 			report.Parameters.Add(new Parameter("GV_PARAM_DATAINI", DATAINI));
 			report.Parameters.Add(new Parameter("GV_PARAM_DATAFIM", DATAFIM));
