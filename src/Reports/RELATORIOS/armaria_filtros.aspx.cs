@@ -57,10 +57,10 @@ namespace zentatro.Reports
             catch
             { }                      
            
-            var urlParametersResourceReferences = new Dictionary<string, Dictionary<string, string>>();
-            urlParametersResourceReferences.Add("armaria_filtros.trdx", new Dictionary<string, string>());
-            urlParametersResourceReferences["armaria_filtros.trdx"].Add("GV_DS_passa_armaria", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
-            var connectionStringManager = new TelerikReportConnectionStringManager(urlParametersResourceReferences);
+            var connectionStrings = new Dictionary<string, Dictionary<string, string>>();
+            connectionStrings.Add("armaria_filtros.trdx", new Dictionary<string, string>());
+            connectionStrings["armaria_filtros.trdx"].Add("GV_DS_passa_armaria", COMPONENTS.Configuration.Settings.GetConnectionString(((COMPONENTS.Databases)HttpContext.Current.Application["Databases"])["gcm"]).Connection + "|MySql.Data.MySqlClient");
+            var connectionStringManager = new TelerikReportConnectionStringManager(connectionStrings);
             
 
             var reportSource = connectionStringManager.UpdateReportSource(new UriReportSource { Uri = Server.MapPath("~/Pages/RELATORIOS/armaria_filtros.trdx") });
