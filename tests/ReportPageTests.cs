@@ -193,5 +193,24 @@ namespace Reports.Tests
             Assert.Contains("<h2>Aviso_de_Ferias</h2>", html);
             Assert.DoesNotContain("<td>", html);
         }
+
+        [Theory]
+        [InlineData("/Pages/RELATORIOS/autuacoes_relatorios.aspx?DATAINI=32/11/2031&DATAFIM=03/12/2031", "Data inicial inválida.")]
+        [InlineData("/Pages/RELATORIOS/autuacoes_relatorios.aspx?DATAINI=01/12/2031&DATAFIM=03/13/2031", "Data final inválida.")]
+        [InlineData("/Pages/RELATORIOS/taloes.aspx?DATAINI=32/11/2031&DATAFIM=03/12/2031", "Data inicial inválida.")]
+        [InlineData("/Pages/RELATORIOS/taloes.aspx?DATAINI=01/12/2031&DATAFIM=03/13/2031", "Data final inválida.")]
+        [InlineData("/Reports/RELATORIOS/armaria_filtros.aspx?pDataINI=01/09/2031&pDataFIM=03/13/2031", "Data final inválida.")]
+        [InlineData("/Reports/registro_ocorrencias.aspx?DATAINI=32/06/2031&DATAFIM=03/07/2031", "Data inicial inválida.")]
+        [InlineData("/Reports/taloes_relatorio.aspx?ParamTALOES=32/12/2031", "Data inválida.")]
+        [InlineData("/RELATORIOS/Relatorio_Visitas_Por_Data.aspx?DATAINI=32/07/2031&DATAFIM=03/08/2031", "Data inicial inválida.")]
+        [InlineData("/RELATORIOS/boletim_relatorio.aspx?DATAINI=01/06/2031&DATAFIM=03/13/2031", "Data final inválida.")]
+        [InlineData("/RELATORIOS/ordem_servico_relatorio.aspx?ParamORDEM=31/02/2031", "Data inválida.")]
+        public async Task A_date_that_does_not_convert_shows_an_error_and_no_report(string url, string error)
+        {
+            var html = await client.GetStringAsync(url);
+
+            Assert.Contains(error, html);
+            Assert.DoesNotContain("<h2>", html);
+        }
     }
 }

@@ -23,10 +23,10 @@ namespace zentatro.Reports {
         protected override void OnInit(EventArgs e) {
             try {
                 DATAINI = Convert.ToDateTime(HttpContext.Current.Request.QueryString["DATAINI"]);
-            } catch {}
+            } catch { ReportError.Text = "Data inicial inválida."; return; }
             try {
                 DATAFIM = Convert.ToDateTime(HttpContext.Current.Request.QueryString["DATAFIM"]);
-            } catch {}
+            } catch { ReportError.Text = "Data final inválida."; return; }
             var connectionStrings =
             new Dictionary<string, Dictionary<string, string>>();
             connectionStrings.Add("boletim_relatorio.trdx", new Dictionary<string, string>());

@@ -22,7 +22,7 @@ namespace zentatro.Reports {
         protected override void OnInit(EventArgs e) {
             try {
                 ParamORDEM = Convert.ToDateTime(HttpContext.Current.Request.QueryString["ParamORDEM"]);
-            } catch {}
+            } catch { ReportError.Text = "Data inválida."; return; }
             var connectionStrings =
             new Dictionary<string, Dictionary<string, string>>();
             connectionStrings.Add("ordem_servico_relatorio.trdx", new Dictionary<string, string>());

@@ -4,6 +4,7 @@
 <head><title>registro_ocorrencias</title></head>
 <body>
     <form id="form1" runat="server">
+        <asp:Label ID="ReportError" runat="server" />
         <telerik:ReportViewer ID="TelerikReportViewer1" runat="server" />
     </form>
 </body>

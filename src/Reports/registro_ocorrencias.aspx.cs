@@ -33,7 +33,8 @@ public partial class registro_ocorrencias :
         }
         catch
         {
-        
+            ReportError.Text = "Data inicial inválida.";
+            return;
         }	
 		try
         {
@@ -41,7 +42,8 @@ public partial class registro_ocorrencias :
         }
         catch
         {
-        
+            ReportError.Text = "Data final inválida.";
+            return;
         }	
         
 		Utility.CheckAuthentication(this,true);

@@ -32,7 +32,8 @@ public partial class taloes_relatorio :
         }
         catch
         {
-        
+            ReportError.Text = "Data inválida.";
+            return;
         }	
         
 		Utility.CheckAuthentication(this,true);

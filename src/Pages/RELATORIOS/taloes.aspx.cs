@@ -33,6 +33,8 @@ namespace zentatro.Reports
             }
             catch
             {
+                ReportError.Text = "Data inicial inválida.";
+                return;
             }
             try
             {
@@ -40,6 +42,8 @@ namespace zentatro.Reports
             }
             catch
             {
+                ReportError.Text = "Data final inválida.";
+                return;
             }
 
             Dictionary<string, Dictionary<string, string>> telerikreport_connectionstringmapping = new Dictionary<string, Dictionary<string, string>>();

@@ -49,13 +49,13 @@ namespace zentatro.Reports
                 this.pDataINI = Convert.ToDateTime(HttpContext.Current.Request.QueryString["pDataINI"]);
             }
             catch
-            { }
+            { ReportError.Text = "Data inicial inválida."; return; }
             try
             {
                 this.pDataFIM = Convert.ToDateTime(HttpContext.Current.Request.QueryString["pDataFIM"]);
             }
             catch
-            { }                      
+            { ReportError.Text = "Data final inválida."; return; }                      
            
             var connectionStrings = new Dictionary<string, Dictionary<string, string>>();
             connectionStrings.Add("armaria_filtros.trdx", new Dictionary<string, string>());
